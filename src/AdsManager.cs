@@ -49,13 +49,13 @@ public class AdsManager : MonoBehaviour
 
     public void RequestBanner()
     {
-        
+        Admob.Instance().showBannerRelative(isAndroid?bannerID:bannerIDios, AdSize.SMART_BANNER, AdPosition.BOTTOM_CENTER);
     }
 
 
     public void HideBanner()
     {
-        
+        Admob.Instance().removeBanner();
     }
 
 
